@@ -33,7 +33,7 @@ namespace ProstheticsTradeShip
 
             // Buying and selling are both affected, since action is not checked; for example, a
             // price of 100 becomes 140.
-            __result *= 1.40f;
+            __result *= PriceFactors.PriceFactor;
         }
     }
 
